@@ -36,7 +36,7 @@ namespace EventExample1
             MyText myText = new MyText();
 
             //为myText的Changed事件关联响应方法
-            myText.Changed += new MyText.ChangedEventHandler(myText_Chenged);
+            myText.Changed += new MyText.ChangedEventHandler(myText_Changed);
             string str = string.Empty;
             //当输入exit时退出
             while (str != null && str!="exit")
@@ -50,7 +50,7 @@ namespace EventExample1
         /// <summary>
         /// myText的Changed事件的响应方法
         /// </summary>
-        private static void myText_Chenged(object sender, EventArgs e)
+        private static void myText_Changed(object sender, EventArgs e)
         {
             Console.WriteLine("Text属性的值改变：{0}",((MyText)sender).Text);
         }
